@@ -66,7 +66,7 @@ namespace Agilent.B1500.Scripting.ServiceInterface
         /// instances built here.
         /// </summary>
         public DuplicateVariableNameException(string name) {
-            this.name = string.IsNullOrEmpty(name) ? string.Empty : name;;
+            this.name = string.IsNullOrEmpty(name) ? string.Empty : name;
         }
 
         public DuplicateVariableNameException(SerializationInfo info, StreamingContext context)
@@ -273,7 +273,7 @@ namespace Agilent.B1500.Scripting.ServiceInterface
 
         public FunctionMacroParseFailureException(string initMacro, string initExpression, NlsException e)
             : base(e) {
-            this.macro = initMacro; ;
+            this.macro = initMacro;
             this.expression = initExpression;
         }
 
