@@ -1,5 +1,3 @@
-using Agilent.B1500.Nls;
-
 namespace Agilent.B1500.Scripting.ServiceInterface
 {
     /// <summary>

@@ -1,5 +1,4 @@
 using System;
-using System.Text;
 using Agilent.B1500.Nls;
 using System.Runtime.Serialization;
 
